@@ -11,7 +11,7 @@ namespace GaiaExtender_HS_Symbology
     /// Connects the emergency management symbol library to the host's two symbol selectors and
     /// exposes a menu that switches it on or off for each selector independently.
     /// </summary>
-    class ExtenderImplementer
+    public class ExtenderImplementer
     {
         private SymbolLibrary library;
         private SymbolSelectorDialog gaiaSymbolSelector;

@@ -101,7 +101,7 @@ namespace GaiaExtender_HS_Symbology
             {"Natural Events - Hydro-Meteorological", "Tornado", "Tornado (Hydro-Meteorologic) - A violently rotating column, or funnel, of air in contact with the ground and extending from the base of a thunderstorm."},
             {"Natural Events - Hydro-Meteorological", "Tropical Cyclone", "Tropical Cyclone (Hydro-Meteorologic) - The general term for a cyclone that originates over the tropical oceans."},
 
-            {"Natural Events - Infestation", "Tsunami", "Tsunami (Hydro-Meteorologic) - A great sea wave produced by an earthquake or volcanic eruption, characterized by high speed of propagation, long wavelength, long period, and low observable amplitude on the open ocean."},
+            {"Natural Events - Hydro-Meteorological", "Tsunami", "Tsunami (Hydro-Meteorologic) - A great sea wave produced by an earthquake or volcanic eruption, characterized by high speed of propagation, long wavelength, long period, and low observable amplitude on the open ocean."},
 
             {"Natural Events - Infestation", "Bird Infestation", "Bird Infestation (Infestation) - A harassing or troublesome invasion of birds."},
             {"Natural Events - Infestation", "Insect Infestation", "Insect Infestation (Infestation) - A harassing or troublesome invasion of insects."},
