@@ -13,6 +13,15 @@ public class ExtenderImplementerTests
         return selector.SymbolLibrary.GetItems(typeof(SymbolPoint));
     }
 
+    /// <summary>Joins the extension to two selectors, as the host does.</summary>
+    private static ExtenderImplementer Host(SymbolSelectorDialog features, SymbolSelectorDialog notes)
+    {
+        ExtenderImplementer extender = new ExtenderImplementer();
+        extender.SetSymbolSelectorDialog(features);
+        extender.SetNotesSymbolSelectorDialog(notes);
+        return extender;
+    }
+
     private static SymbolPointCharacter Layer(SymbolLibraryItem item, int index)
     {
         return (SymbolPointCharacter)((SymbolPointStack)item.Symbol).Symbols[index];
@@ -97,11 +106,9 @@ public class ExtenderImplementerTests
     [Fact]
     public void BothSelectorsGetTheSameLibrary()
     {
-        ExtenderImplementer extender = new ExtenderImplementer();
         SymbolSelectorDialog features = new SymbolSelectorDialog();
         SymbolSelectorDialog notes = new SymbolSelectorDialog();
-        extender.SetSymbolSelectorDialog(features);
-        extender.SetNotesSymbolSelectorDialog(notes);
+        Host(features, notes);
 
         Assert.NotNull(features.SymbolLibrary);
         Assert.Same(features.SymbolLibrary, notes.SymbolLibrary);
@@ -111,11 +118,9 @@ public class ExtenderImplementerTests
     [Fact]
     public void MenuItemsDetachAndReattachTheLibraryForTheirOwnSelector()
     {
-        ExtenderImplementer extender = new ExtenderImplementer();
         SymbolSelectorDialog features = new SymbolSelectorDialog();
         SymbolSelectorDialog notes = new SymbolSelectorDialog();
-        extender.SetSymbolSelectorDialog(features);
-        extender.SetNotesSymbolSelectorDialog(notes);
+        ExtenderImplementer extender = Host(features, notes);
         SymbolLibrary library = features.SymbolLibrary;
         ToolStripMenuItem menu = extender.GetMenuStripItems();
         ToolStripMenuItem featuresItem = (ToolStripMenuItem)menu.DropDownItems[0];
